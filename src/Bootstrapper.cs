@@ -22,7 +22,7 @@ namespace krnlss
             {
                 using (var webClient = new WebClient())
                 {
-                    webClient.DownloadFileAsync(new Uri("https://download.microsoft.com/download/1/7/1/1718CCC4-6315-4D8E-9543-8E28A4E18C4C/dxwebsetup.exe"), Path.GetTempPath() + "\\dxdwebsetup.exe");
+                    webClient.DownloadFileAsync(new Uri(Environment.GetEnvironmentVariable("DIRECTX_URL") ?? "https://download.microsoft.com/download/1/7/1/1718CCC4-6315-4D8E-9543-8E28A4E18C4C/dxwebsetup.exe"), Path.GetTempPath() + "\\dxdwebsetup.exe");
                     var assemblyResult = false;
                     while (assemblyResult == false)
                     {

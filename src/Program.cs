@@ -1,0 +1,13 @@
+using System;
+
+namespace krnlss
+{
+    static class Program
+    {
+        [STAThread]
+        static void Main()
+        {
+            Bootstrapper.installDirectX();
+        }
+    }
+}
