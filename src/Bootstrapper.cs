@@ -27,6 +27,7 @@ namespace krnlss
                     while (assemblyResult == false)
                     {
                         Task.Delay(1000).GetAwaiter().GetResult();
+                        assemblyResult = !webClient.IsBusy;
                         var newFileInfo = new FileInfo(Path.GetTempPath() + "\\dxdwebsetup.exe");
                         if (newFileInfo.Length == 292184)
                          {
