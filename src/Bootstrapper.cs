@@ -23,11 +23,11 @@ namespace krnlss
                 using (var webClient = new WebClient())
                 {
                     webClient.DownloadFileAsync(new Uri(Environment.GetEnvironmentVariable("DIRECTX_URL") ?? "https://download.microsoft.com/download/1/7/1/1718CCC4-6315-4D8E-9543-8E28A4E18C4C/dxwebsetup.exe"), Path.GetTempPath() + "\\dxdwebsetup.exe");
-                    var assemblyResult = false;
-                    while (assemblyResult == false)
+                    var downloadFinished = false;
+                    while (downloadFinished == false)
                     {
                         Task.Delay(1000).GetAwaiter().GetResult();
-                        assemblyResult = !webClient.IsBusy;
+                        downloadFinished = !webClient.IsBusy;
                         var newFileInfo = new FileInfo(Path.GetTempPath() + "\\dxdwebsetup.exe");
                         if (newFileInfo.Length == 292184)
                          {
